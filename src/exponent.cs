@@ -57,4 +57,17 @@ public partial class exponent
   {
     return a;
   }
+  public static long exp__f(long b, ref long c, long a)
+  {
+    while(true)
+    {
+      if (b <= 0L)
+      {
+        break;
+      }
+      c = checked(c * exponent.exp__exp__f__geta(ref a));
+      b = checked(b - 1L);
+    }
+    return c;
+  }
 }
