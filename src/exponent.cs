@@ -49,8 +49,7 @@ public partial class exponent
   public static long exp(long a, long b)
   {
     // The accumulator starts at 1 and is passed by reference into exp__f.
-    long c = 0L;
-    c = 1L;
+    long c = 1L;
     return exponent.exp__f(b, ref c, a);
   }
   public static long exp__exp__f__geta(ref long a)
